@@ -37,8 +37,11 @@ public class Host {
 		}
 	}
 
-	public void Load (string name) {
+	public Host () {
 		Application.levels = scenes;
+	}
+
+	public void Load (string name) {
 		Application.loadedLevel = Array.IndexOf (scenes, name);
 		Application.requested = null;
 		Time.Drop ();
@@ -65,18 +68,15 @@ public class Host {
 	}
 
 	/// <summary>
-	/// Calls the method on each script that has it; false when none has.
+	/// Calls the method on each script that has it.
 	/// </summary>
-	bool Call (string method, params object[] args) {
-		bool found = false;
-		foreach (MonoBehaviour behaviour in behaviours.ToArray ()) {
+	void Call (string method, params object[] args) {
+		foreach (MonoBehaviour behaviour in behaviours) {
 			MethodInfo info = behaviour.GetType ().GetMethod (method, any);
 			if (info != null) {
 				info.Invoke (behaviour, args);
-				found = true;
 			}
 		}
-		return found;
 	}
 
 	public void Frame () {
@@ -111,9 +111,9 @@ public class Host {
 				target.GetType ().GetMethod (arg).Invoke (target, null);
 			}
 		} else if (command == "enter" || command == "exit") {
-			GameObject tyre = new GameObject (arg);
-			tyre.tag = arg;
-			Call (command == "enter" ? "OnTriggerEnter" : "OnTriggerExit", new Collider { gameObject = tyre });
+			GameObject other = new GameObject (arg);
+			other.tag = arg;
+			Call (command == "enter" ? "OnTriggerEnter" : "OnTriggerExit", new Collider { gameObject = other });
 		} else if (command == "wait" && float.TryParse (arg, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) {
 			for (float time = 0; time < seconds; time += step) {
 				Frame ();
