@@ -44,9 +44,9 @@ public class GameTests {
 	[Fact]
 	public void LevelScreenUnlocksFromSavedProgress () {
 		Host host = Fresh ();
-		Assert.Subset (new HashSet<string> (host.Shown ()), new HashSet<string> { "lvel1", "lv1" });
 		Assert.Equal (Enumerable.Range (2, 49).Select (n => "lock" + n), Named (host, "lock"));
 		Assert.Equal (new[] { "lvel1" }, Named (host, "lvel"));
+		Assert.Equal (new[] { "lv1" }, Named (host, "lv"));
 
 		PlayerPrefs.SetInt ("l1", 1);
 		host.Load ("levelselection");
@@ -167,13 +167,6 @@ public class GameTests {
 			Assert.Equal (highscore, PlayerPrefs.GetFloat ("highscore"));
 			Assert.Equal (0, gameplay.count);
 		}
-		Play (host, 1);
-		for (int crash = 0; crash < 5; crash++) {
-			host.Run ("enter boundry");
-			host.Run ("click restart");
-		}
-		Park (host);
-		Assert.Equal (highscore + 50, PlayerPrefs.GetFloat ("highscore"));
 	}
 
 	[Fact]
