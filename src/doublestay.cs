@@ -86,10 +86,6 @@ public class doublestay : MonoBehaviour {
 				block2green.SetActive (true);
 				block2orange.SetActive (false);
 				g2.SetActive (true);
-				t1 = false;
-				t2 = false;
-				t3 = false;
-				t4 = false;
 			}
 		} 
 	}

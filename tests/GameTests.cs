@@ -142,6 +142,10 @@ public class GameTests {
 		}
 		Assert.Subset (new HashSet<string> (host.Shown ()), new HashSet<string> { "block2green", "g2", "parkbtn", "congo" });
 		host.Run ("exit tyre2");
+		Assert.Subset (new HashSet<string> (host.Shown ()), new HashSet<string> { "block2green", "parkbtn", "congo" });
+		foreach (int tyre in new[] { 1, 3, 4 }) {
+			host.Run ("exit tyre" + tyre);
+		}
 		Assert.Contains ("block2orange", host.Shown ());
 		Assert.DoesNotContain ("parkbtn", host.Shown ());
 		Assert.DoesNotContain ("congo", host.Shown ());
