@@ -381,8 +381,7 @@ public class gameplay : MonoBehaviour {
 			}
 			// If "highscore" has never been saved, this returns 0, so the first completion stores
 			// just its score. Example: a stored 1200 plus one crash (300) saves 1500.
-			float temp = PlayerPrefs.GetFloat ("highscore");
-			s = score + temp;
+			s = score + PlayerPrefs.GetFloat ("highscore");
 			PlayerPrefs.SetFloat ("highscore",s);
 			// Clears the crash count so the next level starts at the 500 tier.
 			count = 0;
