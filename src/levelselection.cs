@@ -1,11 +1,4 @@
-using System.Runtime.Serialization.Formatters.Binary;
-
 using UnityEngine;
-using UnityEngine.SocialPlatforms;
-using UnityEngine.UI;
-using UnityEngine.Events;
-
-using UnityEngine.Advertisements;
 
 /// <summary>
 /// Level-selection screen. The static lvlN flags carry the chosen level into the "gameplay" scene,

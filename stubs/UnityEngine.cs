@@ -116,12 +116,3 @@ namespace UnityEngine.UI {
 	public class Text {
 	}
 }
-
-namespace UnityEngine.SocialPlatforms {
-}
-
-namespace UnityEngine.Events {
-}
-
-namespace UnityEngine.Advertisements {
-}
